@@ -1,11 +1,13 @@
 using Bunit;
 using Doppelganger.Validator.Blazor.Composants;
 using Doppelganger.Validator.Blazor.Extents;
+using Doppelganger.Validator.Blazor.Modals;
 using Ishtar.Modals;
 using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -35,5 +37,20 @@ public class ErrorValidationTests
         host.Find("button").Click();
         await shown.WaitAsync(TimeSpan.FromSeconds(5));
         host.WaitForAssertion(() => Assert.Empty(host.FindAll("button")));
+    }
+
+    [Fact]
+    public async Task ErrorValidationModal_ResetPuisAnnulation()
+    {
+        using var ctx = new BunitContext();
+        var modal = ctx.Render<ErrorValidationModal>(p => p.Add(m => m.Context, new ErrorValidationModalData()));
+        var attente = modal.Instance.AwaitResult();
+        modal.Find("button").Click();
+        Assert.True(await attente.WaitAsync(TimeSpan.FromSeconds(5)));
+        await modal.Instance.ResetResult();
+        using var annulation = new CancellationTokenSource();
+        attente = modal.Instance.AwaitResult(annulation.Token);
+        annulation.Cancel();
+        Assert.False(await attente.WaitAsync(TimeSpan.FromSeconds(5)));
     }
 }

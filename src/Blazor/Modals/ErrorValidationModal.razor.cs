@@ -59,21 +59,10 @@ public partial class ErrorValidationModal : AbstractResultBaseModal<bool, ErrorV
         {
             try
             {
-                if (cancellationToken.HasValue)
-                {
-                    _ = Task.Run(async () =>
-                    {
-                        while (!cancellationToken.Value.IsCancellationRequested
-                               && !ResultAvailable)
-                        {
-                            await Task.Delay(TimeSpan.FromMinutes(15), cancellationToken.Value);
-                        }
+                using var annulation = CancellationTokenSource.CreateLinkedTokenSource(
+                    _resultCancelation.Token, cancellationToken ?? CancellationToken.None);
 
-                        throw new TaskCanceledException();
-                    });
-                }
-
-                await Task.Delay(TimeSpan.FromMinutes(15), _resultCancelation.Token);
+                await Task.Delay(TimeSpan.FromMinutes(15), annulation.Token);
             }
             catch (TaskCanceledException)
             {
@@ -89,6 +78,8 @@ public partial class ErrorValidationModal : AbstractResultBaseModal<bool, ErrorV
     public override async Task ResetResult()
     {
         ResultAvailable = false;
+        Result = false;
+        _resultCancelation = new();
     }
 
     #endregion
