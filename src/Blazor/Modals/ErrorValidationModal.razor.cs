@@ -34,7 +34,7 @@ public partial class ErrorValidationModal : AbstractResultBaseModal<bool, ErrorV
 
     public override async Task SetParametersAsync(ParameterView parameters)
     {
-        var isShownUpdated = parameters.TryGetValue<bool>("IsShown", out var isShown)
+        var isShownUpdated = parameters.TryGetValue<bool>(nameof(IsShown), out var isShown)
                              && isShown != IsShown;
 
         await base.SetParametersAsync(parameters);
